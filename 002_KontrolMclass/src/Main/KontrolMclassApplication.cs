@@ -1,5 +1,4 @@
 using _KontrolMclass_.Main;
-using VL.App;
 using VL.App.WindowsForms;
 
 class Program
@@ -20,7 +19,6 @@ class Program
 namespace _KontrolMclass_.Main
 {
     using System;
-    using VL.Lib.Basics.Resources;
     using VL.Lib.Collections;
     using VL.Core;
     using VL.Core.CompilerServices;

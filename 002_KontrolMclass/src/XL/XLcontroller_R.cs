@@ -3,7 +3,6 @@ using System;
 namespace _KontrolMclass_.XL
 {
     using System;
-    using VL.Lib.Basics.Resources;
     using VL.Lib.Collections;
     using VL.Core;
     using VL.Core.CompilerServices;

@@ -6,7 +6,6 @@ namespace _KontrolMlayout_
     using VL.Lib.Collections;
     using VL.Core;
     using VL.Core.CompilerServices;
-    using VL.Core.Diagnostics;
     using CoreColor = Xenko.Core.Mathematics.Color4;
 
     #region Application

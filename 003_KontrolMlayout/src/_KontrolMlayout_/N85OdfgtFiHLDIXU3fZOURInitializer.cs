@@ -4,7 +4,6 @@ namespace _KontrolMlayout_
     using VL.Lib.Collections;
     using VL.Core;
     using VL.Core.CompilerServices;
-    using VL.Core.Diagnostics;
 
     public sealed class N85OdfgtFiHLDIXU3fZOURInitializer : VL.Core.CompilerServices.AssemblyInitializer<_KontrolMlayout_.N85OdfgtFiHLDIXU3fZOURInitializer>
     {

@@ -1,9 +1,5 @@
 using System;
 using VL.Lib.Collections;
-using VL.Lib.Control;
-using VL.Lib.IO;
-using VL.Lib.Reactive;
-using VL.Lib.Text;
 
 namespace _XLclass_
 {

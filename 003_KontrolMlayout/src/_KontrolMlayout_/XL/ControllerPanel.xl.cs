@@ -3,10 +3,7 @@ using VL.Core;
 using VL.Core.CompilerServices;
 using VL.Lib.Collections;
 using VL.Lib.Mathematics;
-using _VL_Collections_ = VL.Lib.Collections;
 using _System_ = System;
-using _CoreLibBasics_ = VL.Lib.Models;
-using _VL_Elementa_Core_ = VL.Elementa.Core;
 using _VL_Elementa_Widget_Bang_ = VL.Elementa.Widget.Bang;
 using _VL_Elementa_Widget_Label_ = VL.Elementa.Widget.Label;
 using _VL_Elementa_Widget_Rotary_ = VL.Elementa.Widget.Rotary;
@@ -345,7 +342,7 @@ namespace _KontrolMlayout_.XL
                             var rotary = item.Rotary;
                             // A single controller record supplies value, number, colour index and
                             // name. Number is read but not used by the knob.
-                            controller.Split(ref rotaryValue, ref rotaryNumber, ref rotaryColorIndex, ref rotaryName);
+                            controller.Split(out rotaryValue, out rotaryNumber, out rotaryColorIndex, out rotaryName);
                             var styleable = item.RotaryStyleable;
                             var colorScheme = item.ColorScheme;
                             Xenko.Core.Mathematics.Color4 color;
@@ -452,7 +449,7 @@ namespace _KontrolMlayout_.XL
                     }
                     // Only value and colour index are used for faders. Name and number are read
                     // but not shown.
-                    controller.Split(ref sliderValue, ref sliderNumber, ref sliderColorIndex, ref sliderName);
+                    controller.Split(out sliderValue, out sliderNumber, out sliderColorIndex, out sliderName);
                     var valueLabel = item.ValueLabel;
                     var styleable = item.SliderStyleable;
                     var rowStyle = item.RowStyle;
@@ -552,7 +549,7 @@ namespace _KontrolMlayout_.XL
                             }
                             var bangStyle = item.BangStyle;
                             var colorScheme = item.ColorScheme;
-                            controller.Split(ref bangValue, ref bangNumber, ref bangColorIndex, ref bangName);
+                            controller.Split(out bangValue, out bangNumber, out bangColorIndex, out bangName);
                             Xenko.Core.Mathematics.Color4 color;
                             var updatedColorScheme = colorScheme.Update(bangColorIndex, out color);
                             _VL_Elementa_Core_.VL.Elementa.Style.StyleSheet_R styleSheet;

@@ -16,7 +16,7 @@ namespace _KontrolMlayout_
             VL.Core.CompilerServices.AssemblyInitializer<_VL_Elementa_.RFpVcPNN2izOKCgwQWWU6QInitializer>.Default.Init(factory);
             VL.Core.CompilerServices.AssemblyInitializer<_KontrolMclass_.AWkesvEcbuwPiV8XkmeCWJInitializer>.Default.Init(factory);
 
-            // Each type is registered under a node name and the category DRADELIN or Main.
+            // Each type is registered under a node name and the category XL or Main.
             factory.RegisterType(typeof(global::_KontrolMlayout_.XL.ColorTable_HXPxSdLAGdeO8bHlMHXQ99), "ColorTable", "XL", default);
             factory.RegisterType(typeof(global::_KontrolMlayout_.XL.ItemStyle_S30wdU9yXH1Ohf6CkJwBtc), "ItemStyle", "XL", default);
             factory.RegisterType(typeof(global::_KontrolMlayout_.XL.ControllerPanel), "GUI", "XL", default);

@@ -2,7 +2,6 @@
 // it opens a Windows Forms window, runs the application assembly's initializer with its own
 // factory, creates the application node and runs one step on it each frame until the window closes.
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using VL.Core;
@@ -45,12 +44,12 @@ namespace VL.App.WindowsForms
             CompilationHelper.SafeDispose(node);
         }
 
-        /// <summary>The host's factory: it keeps the node types registered with it.</summary>
+        /// <summary>The host's factory: this host creates the node through the function it was given, so it needs no registered type.</summary>
         sealed class Factory : IVLFactory
         {
-            readonly List<Type> types = new List<Type>();
-
-            public void RegisterType(Type type, string name, string category, string tags) => types.Add(type);
+            public void RegisterType(Type type, string name, string category, string tags)
+            {
+            }
         }
     }
 }

@@ -13,7 +13,7 @@ using Table = _KontrolMlayout_.XL.ColorTable_HXPxSdLAGdeO8bHlMHXQ99;
 
 public class PanelTests
 {
-    static readonly Color4[] TableColors = { Table.ErrorColor, Table.OkColor, Table.WarningColor, Table.ColorEntry, Table.Px1Color, Table.Px2Color, Table.Px3Color };
+    static readonly Color4[] TableColors = { Table.BlackColor, Table.FullRedColor, Table.LowRedColor, Table.FullGreenColor, Table.LowGreenColor, Table.FullYellowColor, Table.LowYellowColor };
 
     static Spread<XLcontroller_R> Records(int count)
     {
@@ -43,7 +43,7 @@ public class PanelTests
     {
         var table = Table.Create(NodeContext.Default);
         table.Update(3, out var entry).Update(7, out var wrapped).Update(-1, out var below);
-        Assert.Equal(new[] { new Color4(0.2000006F, 1, 0, 1), Table.ErrorColor, Table.Px3Color }, new[] { entry, wrapped, below });
+        Assert.Equal(new[] { new Color4(0.2000006F, 1, 0, 1), Table.BlackColor, Table.LowYellowColor }, new[] { entry, wrapped, below });
         var immutable = Table.Create(NodeContext.Default.WithIsImmutable(true)).Update(0, out _);
         Assert.Same(immutable, immutable.Update(3, out _));
     }
@@ -52,12 +52,12 @@ public class PanelTests
     public void Item_style_sheet_answers_the_fill_colour_given()
     {
         var style = ItemStyle_S30wdU9yXH1Ohf6CkJwBtc.Create(NodeContext.Default);
-        style = style.Update(Table.OkColor, out var first);
-        style = style.Update(Table.Px1Color, out var second);
+        style = style.Update(Table.FullRedColor, out var first);
+        style = style.Update(Table.LowGreenColor, out var second);
         Assert.True(first.TryGetValue("Foreground_Fill_Color", out Color4 firstColor));
         Assert.True(second.TryGetValue("Foreground_Fill_Color", out Color4 secondColor));
-        Assert.Equal((Table.OkColor, Table.Px1Color), (firstColor, secondColor));
-        style.Update(Table.Px1Color, out var unchanged);
+        Assert.Equal((Table.FullRedColor, Table.LowGreenColor), (firstColor, secondColor));
+        style.Update(Table.LowGreenColor, out var unchanged);
         Assert.Same(second, unchanged);
     }
 

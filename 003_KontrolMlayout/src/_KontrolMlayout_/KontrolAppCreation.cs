@@ -76,25 +76,25 @@ namespace _KontrolMlayout_
             /// table order in Update, not the declaration order, decides their indices.
             /// </summary>
             [VL.Core.ElementAttribute(TracingId = 2988, PersistentId = "DFwpR3iSvlkMIQIJifPiNp")]
-            public static CoreColor WarningColor = VL.Core.CompilationHelper.Deserialize<CoreColor>(@"0.9400001, 0.3126439, 0.2725999, 1");
+            public static CoreColor LowRedColor = VL.Core.CompilationHelper.Deserialize<CoreColor>(@"0.9400001, 0.3126439, 0.2725999, 1");
             
             [VL.Core.ElementAttribute(TracingId = 3039, PersistentId = "EIarToFMUoRMO87GwtVrjF")]
-            public static CoreColor ColorEntry = VL.Core.CompilationHelper.Deserialize<CoreColor>(@"0.2000006, 1, 0, 1");
+            public static CoreColor FullGreenColor = VL.Core.CompilationHelper.Deserialize<CoreColor>(@"0.2000006, 1, 0, 1");
             
             [VL.Core.ElementAttribute(TracingId = 3056, PersistentId = "FnAx2P2hf3AO2HVQFGJOWr")]
-            public static CoreColor Px2Color = VL.Core.CompilationHelper.Deserialize<CoreColor>(@"1, 0.8400026, 0, 1");
+            public static CoreColor FullYellowColor = VL.Core.CompilationHelper.Deserialize<CoreColor>(@"1, 0.8400026, 0, 1");
             
             [VL.Core.ElementAttribute(TracingId = 3047, PersistentId = "IZVConGJ7ddOO6HdLtyZbj")]
-            public static CoreColor Px1Color = VL.Core.CompilationHelper.Deserialize<CoreColor>(@"0.8055799, 0.9400001, 0.4229997, 1");
+            public static CoreColor LowGreenColor = VL.Core.CompilationHelper.Deserialize<CoreColor>(@"0.8055799, 0.9400001, 0.4229997, 1");
             
             [VL.Core.ElementAttribute(TracingId = 3094, PersistentId = "LLSgZDqLLQNN92AcAJxuTW")]
-            public static CoreColor ErrorColor = VL.Core.CompilationHelper.Deserialize<CoreColor>(@"0.09, 0.09, 0.09, 1");
+            public static CoreColor BlackColor = VL.Core.CompilationHelper.Deserialize<CoreColor>(@"0.09, 0.09, 0.09, 1");
             
             [VL.Core.ElementAttribute(TracingId = 3051, PersistentId = "MPcuX9JM6VAPNeUJcFOKbm")]
-            public static CoreColor Px3Color = VL.Core.CompilationHelper.Deserialize<CoreColor>(@"0.9600001, 0.6873613, 0.2783999, 1");
+            public static CoreColor LowYellowColor = VL.Core.CompilationHelper.Deserialize<CoreColor>(@"0.9600001, 0.6873613, 0.2783999, 1");
             
             [VL.Core.ElementAttribute(TracingId = 3034, PersistentId = "SNWaBYey1kkQB8R2FiSJm0")]
-            public static CoreColor OkColor = VL.Core.CompilationHelper.Deserialize<CoreColor>(@"0.99, 0, 0.5346004, 1");
+            public static CoreColor FullRedColor = VL.Core.CompilationHelper.Deserialize<CoreColor>(@"0.99, 0, 0.5346004, 1");
             private static CoreColor DefaultColor = global::_CoreLibBasics_.Color.RGBA._Operations_.CreateDefault();
             
             public ColorTable_HXPxSdLAGdeO8bHlMHXQ99(global::VL.Core.NodeContext context, uint identity, VL.Lib.Collections.Spread<CoreColor> __pin_group_Input_2994) : 
@@ -139,32 +139,33 @@ namespace _KontrolMlayout_
                         int Color_In,
                         out CoreColor Color_Out)
             {
-                var __local_Color = ColorEntry;
-                var __local_Error = ErrorColor;
-                var __local_Ok = OkColor;
-                var __local_Warning = WarningColor;
-                var __local_Px1 = Px1Color;
-                var __local_Px2 = Px2Color;
-                var __local_Px3 = Px3Color;
-                // The spread holds seven entries in this fixed order, so index 0 is ErrorColor, 1
-                // OkColor, 2 WarningColor, 3 ColorEntry, 4 Px1Color, 5 Px2Color and 6 Px3Color.
+                var __local_FullGreen = FullGreenColor;
+                var __local_Black = BlackColor;
+                var __local_FullRed = FullRedColor;
+                var __local_LowRed = LowRedColor;
+                var __local_LowGreen = LowGreenColor;
+                var __local_FullYellow = FullYellowColor;
+                var __local_LowYellow = LowYellowColor;
+                // The spread holds seven entries in the order of the XL colour codes: 0 Black, then
+                // red, green and yellow, each at full (RED, GREEN, YELLOW) before low (red, green,
+                // yellow).
                 // Reordering these Add calls changes which colour every caller's index selects.
                 var spreadBuilder0 = VL.Core.CompilerServices.CollectionBuilders.GetBuilder<CoreColor>(this.__pin_group_Input_2994, 7);
-                spreadBuilder0.Add(__local_Error);
-                spreadBuilder0.Add(__local_Ok);
-                spreadBuilder0.Add(__local_Warning);
-                spreadBuilder0.Add(__local_Color);
-                spreadBuilder0.Add(__local_Px1);
-                spreadBuilder0.Add(__local_Px2);
-                spreadBuilder0.Add(__local_Px3);
+                spreadBuilder0.Add(__local_Black);
+                spreadBuilder0.Add(__local_FullRed);
+                spreadBuilder0.Add(__local_LowRed);
+                spreadBuilder0.Add(__local_FullGreen);
+                spreadBuilder0.Add(__local_LowGreen);
+                spreadBuilder0.Add(__local_FullYellow);
+                spreadBuilder0.Add(__local_LowYellow);
                 // Commit hands back the previous spread when the seven values match it, so the
                 // __With__ call below leaves the instance untouched on an unchanged frame.
                 var __local__pin_group_Input_2994 = spreadBuilder0.Commit();
                 var __local_Colors = global::_VL_Collections_.Collections.Spread._Operations_.Cons<CoreColor>(__local__pin_group_Input_2994);
                 var __local_Default = DefaultColor;
                 // An index outside 0..6 does not throw here; GetSlice returns DefaultColor only
-                // when the spread is empty, otherwise the index wraps, so 7 yields ErrorColor
-                // again and -1 yields Px3Color.
+                // when the spread is empty, otherwise the index wraps, so 7 yields BlackColor
+                // again and -1 yields LowYellowColor.
                 var __local_SpreadOps = VL.Lib.Collections.SpreadNodes.GetSlice<CoreColor>(__local_Colors, __local_Default, Color_In);
                 var output0 = __local_SpreadOps;
                 Color_Out = output0;

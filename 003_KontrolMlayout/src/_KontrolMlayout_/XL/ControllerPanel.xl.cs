@@ -3,7 +3,6 @@ using VL.Core;
 using VL.Core.CompilerServices;
 using VL.Lib.Collections;
 using VL.Lib.Mathematics;
-using _System_ = System;
 using _VL_Elementa_Widget_Bang_ = VL.Elementa.Widget.Bang;
 using _VL_Elementa_Widget_Label_ = VL.Elementa.Widget.Label;
 using _VL_Elementa_Widget_Rotary_ = VL.Elementa.Widget.Rotary;
@@ -299,9 +298,7 @@ namespace _KontrolMlayout_.XL
                         rowGroup = new RotaryRowGroup(this.Context, VL.Core.VLObject.NewIdentity(), newRowStack, _VL_Collections_.Collections.Spread._Operations_.CreateDefault<_VL_Elementa_Core_.Elementa.Core.Advanced.IElementum_I>(), VL.Lib.Runtime.ImmutableLifetimeManager<RotaryItemGroup>.Default);
                         rotaryRowIterator.Add(rowGroup);
                     }
-                    // Same value as RotaryRowGroup.RotariesPerRow, but the literal is used here
-                    // and that static is not read. Changing one does not change the other.
-                    global::System.Int32 rotariesPerRow = 8;
+                    global::System.Int32 rotariesPerRow = RotaryRowGroup.RotariesPerRow;
                     // Row r reads knobs 8·r to 8·r+7 of the 24-item slice. For example, row 2
                     // reads items 16–23 of Input_In.
                     var rowStart = rotariesPerRow * row;
@@ -517,7 +514,7 @@ namespace _KontrolMlayout_.XL
                     // The row's item manager is read before the loop and replaced by the committed
                     // one afterwards. Items persist per slot across calls.
                     var bangItems = rowGroup.BangItems;
-                    global::System.Int32 bangsPerRow = 8;
+                    global::System.Int32 bangsPerRow = BangRowGroup.BangsPerRow;
                     // Row r reads buttons 8·r to 8·r+7 of the 16-item button slice.
                     var rowStart = bangsPerRow * row;
                     var rowInputs = VL.Lib.Collections.SpreadNodes.GetSpread<_KontrolMclass_.XL.XLcontroller_R>(bangInputs, rowStart, bangsPerRow);
@@ -755,7 +752,7 @@ namespace _KontrolMlayout_.XL
             public VL.Lib.Collections.Spread<_VL_Elementa_Core_.Elementa.Core.Advanced.IElementum_I> RotaryElements;
             
             /// <summary>
-            /// Eight knobs per row. Update uses its own literal 8 and does not read this static.
+            /// Eight knobs per row.
             /// </summary>
             [VL.Core.ElementAttribute(TracingId = 3870u, PersistentId = "S2AGG0uo2cPOkmE62Dd9Gi")]
             public static global::System.Int32 RotariesPerRow = 8;
@@ -896,7 +893,7 @@ namespace _KontrolMlayout_.XL
             public VL.Lib.Collections.Spread<_VL_Elementa_Core_.Elementa.Core.Advanced.IElementum_I> BangElements;
             
             /// <summary>
-            /// Eight buttons per row. Update uses its own literal 8 and does not read this static.
+            /// Eight buttons per row.
             /// </summary>
             [VL.Core.ElementAttribute(TracingId = 4507u, PersistentId = "Kn50xONn6eAOdZYlI1wUi2")]
             public static global::System.Int32 BangsPerRow = 8;

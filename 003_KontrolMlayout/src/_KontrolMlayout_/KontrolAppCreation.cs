@@ -487,8 +487,8 @@ namespace _KontrolMlayout_
             /// </summary>
             void System.IDisposable.Dispose()
             {
-                VL.Core.CompilationHelper.SafeDispose((System.IDisposable)RuleRegionManager);
-                VL.Core.CompilationHelper.SafeDispose((System.IDisposable)PropertyRegionManager);
+                VL.Core.CompilationHelper.SafeDispose(RuleRegionManager);
+                VL.Core.CompilationHelper.SafeDispose(PropertyRegionManager);
             }
         }
     }

@@ -88,13 +88,13 @@ namespace VL.Core
         {
             if (typeof(T).IsEnum)
                 return (T)Enum.Parse(typeof(T), text.Trim());
-            var f = text.Split(',').Select(s => float.Parse(s, CultureInfo.InvariantCulture)).ToArray();
+            var numbers = text.Split(',').Select(s => float.Parse(s, CultureInfo.InvariantCulture)).ToArray();
             if (typeof(T) == typeof(Vector2))
-                return (T)(object)new Vector2(f[0], f[1]);
+                return (T)(object)new Vector2(numbers[0], numbers[1]);
             if (typeof(T) == typeof(RectangleF))
-                return (T)(object)new RectangleF(f[0], f[1], f[2], f[3]);
+                return (T)(object)new RectangleF(numbers[0], numbers[1], numbers[2], numbers[3]);
             if (typeof(T) == typeof(Color4))
-                return (T)(object)new Color4(f[0], f[1], f[2], f[3]);
+                return (T)(object)new Color4(numbers[0], numbers[1], numbers[2], numbers[3]);
             throw new NotSupportedException(typeof(T).FullName);
         }
 

@@ -27,9 +27,9 @@ public class PanelTests
     static string Expected(int slot, XLcontroller_R record)
     {
         var kind = slot < 24 ? "Rotary" : slot < 32 ? "Slider" : "Bang";
-        var c = TableColors[record.Color];
+        var fill = TableColors[record.Color];
         var state = kind == "Bang" ? (record.Value > 0 ? "pressed" : "released") : FormattableString.Invariant($"value {record.Value}");
-        return FormattableString.Invariant($"{kind} \"{(kind == "Rotary" ? record.Label : "")}\" fill {c.R}, {c.G}, {c.B}, {c.A} {state}");
+        return FormattableString.Invariant($"{kind} \"{(kind == "Rotary" ? record.Label : "")}\" fill {fill.R}, {fill.G}, {fill.B}, {fill.A} {state}");
     }
 
     static readonly Regex Line = new Regex(@"^(\w+ "".*"") at (\S+), (\S+) size \S+, \S+ (fill .*)$");

@@ -14,13 +14,13 @@ static class PanelExample
         var records = CollectionBuilders.GetBuilder<_KontrolMclass_.XL.XLcontroller_R>(null, args.Length);
         foreach (var arg in args)
         {
-            var f = arg.Split(new[] { ':' }, 5);
+            var fields = arg.Split(new[] { ':' }, 5);
             var record = _XLclass_.Main.XLrecord_R.Create(context).ChangeController(
-                (XL.enums.Type)Enum.Parse(typeof(XL.enums.Type), f[0]),
-                (XL.enums.ID)Enum.Parse(typeof(XL.enums.ID), f[1]),
-                (XL.enums.Color)Enum.Parse(typeof(XL.enums.Color), f[2]), f[3], out _);
-            if (f[4] != "")
-                record = record.ChangeValue(float.Parse(f[4], CultureInfo.InvariantCulture));
+                (XL.enums.Type)Enum.Parse(typeof(XL.enums.Type), fields[0]),
+                (XL.enums.ID)Enum.Parse(typeof(XL.enums.ID), fields[1]),
+                (XL.enums.Color)Enum.Parse(typeof(XL.enums.Color), fields[2]), fields[3], out _);
+            if (fields[4] != "")
+                record = record.ChangeValue(float.Parse(fields[4], CultureInfo.InvariantCulture));
             record.Update(out var value, out var id, out var color, out var label);
             records.Add(_KontrolMclass_.XL.XLcontroller_R.Create(context, id).Update(id, color, label).SetValue(value));
         }
